@@ -387,6 +387,10 @@ namespace Reposição.Listagens
                     //Restringir edição
                     gridViewListagem.Columns["TMER_CODIGO_PRI_PK"].OptionsColumn.AllowEdit = false;
                     gridViewListagem.Columns["TMER_NOME"].OptionsColumn.AllowEdit = false;
+                    gridViewListagem.Columns["TMER_REFERENCIA"].OptionsColumn.AllowEdit = false;
+                    gridViewListagem.Columns["SUBGRUPO"].OptionsColumn.AllowEdit = false;
+                    gridViewListagem.Columns["AVG(RENTABILIDADE)"].OptionsColumn.AllowEdit = false;
+                    gridViewListagem.Columns["CUSTO_ULT_ENTRADA"].OptionsColumn.AllowEdit = false;
                     gridViewListagem.Columns["FORNECEDOR"].OptionsColumn.AllowEdit = false;
                     gridViewListagem.Columns["GRUPO"].OptionsColumn.AllowEdit = false;
                     gridViewListagem.Columns["QTDE_VENDIDA"].OptionsColumn.AllowEdit = false;

@@ -202,7 +202,8 @@ namespace DevExpress.XtraEditors
             get { return Combo.SelectedIndex < 0 ? null : Combo.SelectedValue; }
             set
             {
-                if (value == null) Combo.SelectedIndex = -1;
+                // A bound ComboBox keeps its first row after one reset to -1; the second one clears it.
+                if (value == null) Combo.SelectedIndex = Combo.SelectedIndex = -1;
                 else Combo.SelectedValue = value;
                 if (Combo.SelectedIndex < 0) Combo.Text = Properties.NullText;
             }

@@ -95,8 +95,9 @@ namespace DevExpress.XtraPrinting
             GridControl grid = (GridControl)Component;
             GridView view = (GridView)grid.MainView;
             PrintDocument document = new PrintDocument { DocumentName = PageHeaderFooter?.Header.Content.ElementAtOrDefault(1) ?? "" };
-            document.DefaultPageSettings.PaperSize = new PaperSize(PaperKind.ToString(), 827, 1169);
-            document.DefaultPageSettings.Landscape = Landscape;
+            // Mono's preview draws each page on a sheet of the paper's own shape, so a landscape A4
+            // is given as a paper of that shape.
+            document.DefaultPageSettings.PaperSize = Landscape ? new PaperSize(PaperKind.ToString(), 1169, 827) : new PaperSize(PaperKind.ToString(), 827, 1169);
             document.DefaultPageSettings.Margins = Margins;
             int page = 0;
             document.BeginPrint += (sender, e) => page = 0;
@@ -123,7 +124,7 @@ namespace DevExpress.XtraPrinting
         public void ShowPreview()
         {
             PrintDocument document = CreatePrintDocument();
-            PrintPreviewDialog preview = new PrintPreviewDialog { Document = document, WindowState = FormWindowState.Maximized };
+            PrintPreviewDialog preview = new PrintPreviewDialog { Document = document, StartPosition = FormStartPosition.Manual, Bounds = Screen.PrimaryScreen.WorkingArea };
             if (EnablePageDialog)
             {
                 Button pageSetup = new Button { Text = "Configurar página...", Dock = DockStyle.Top };
