@@ -425,8 +425,7 @@ namespace DevExpress.XtraWaitForm
     {
         public WaitForm()
         {
-            FormBorderStyle = FormBorderStyle.FixedSingle;
-            ControlBox = false;
+            FormBorderStyle = FormBorderStyle.None;
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.Manual;
         }
@@ -458,7 +457,8 @@ namespace DevExpress.XtraSplashScreen
             Rectangle area = parent.RectangleToScreen(parent.ClientRectangle);
             waitForm.Location = new Point(area.X + (area.Width - waitForm.Width) / 2, area.Y + (area.Height - waitForm.Height) / 2);
             waitForm.Show(parent.FindForm());
-            waitForm.Refresh();
+            // The parent's work blocks this thread, so the form is painted before it starts.
+            Application.DoEvents();
         }
 
         public void CloseWaitForm()
