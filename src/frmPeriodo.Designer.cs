@@ -53,6 +53,8 @@ namespace Reposição
             // dteInicial
             // 
             this.dteInicial.EnterMoveNextControl = true;
+            this.dteInicial.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 12F);
+            this.dteInicial.Properties.Appearance.Options.UseFont = true;
             this.dteInicial.Location = new System.Drawing.Point(13, 32);
             this.dteInicial.Name = "dteInicial";
             this.dteInicial.Size = new System.Drawing.Size(116, 26);
@@ -61,6 +63,8 @@ namespace Reposição
             // dteFinal
             // 
             this.dteFinal.EnterMoveNextControl = true;
+            this.dteFinal.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 12F);
+            this.dteFinal.Properties.Appearance.Options.UseFont = true;
             this.dteFinal.Location = new System.Drawing.Point(149, 32);
             this.dteFinal.Name = "dteFinal";
             this.dteFinal.Size = new System.Drawing.Size(116, 26);
