@@ -63,9 +63,9 @@ namespace DevExpress.XtraGrid
             XFont regular = new XFont("DejaVu Sans", fontSize), bold = new XFont("DejaVu Sans", fontSize, XFontStyle.Bold);
             XGraphics measure = XGraphics.CreateMeasureContext(portrait, XGraphicsUnit.Point, XPageDirection.Downwards);
             Func<string, bool, double> width = (text, isBold) => measure.MeasureString(text, isBold ? bold : regular).Width;
-            bool landscape = new GridPages(view, width, double.MaxValue, 1, 1).Width > portrait.Width - 2 * margin;
-            XSize size = landscape ? new XSize(portrait.Height, portrait.Width) : portrait;
-            GridPages pages = new GridPages(view, width, size.Width - 2 * margin, size.Height - 2 * margin, regular.GetHeight());
+            GridPages pages = new GridPages(view, width);
+            XSize size = pages.Width > portrait.Width - 2 * margin ? new XSize(portrait.Height, portrait.Width) : portrait;
+            pages.Paginate(size.Width - 2 * margin, size.Height - 2 * margin, regular.GetHeight());
             XFont scaledRegular = new XFont("DejaVu Sans", fontSize * pages.Scale);
             XFont scaledBold = new XFont("DejaVu Sans", fontSize * pages.Scale, XFontStyle.Bold);
             using (PdfDocument document = new PdfDocument())
@@ -100,10 +100,10 @@ namespace DevExpress.XtraGrid
         readonly string[] captions;
         readonly List<string[]> rows;
         readonly double[] widths;
-        readonly double rowHeight;
-        readonly int rowsPerPage;
+        double rowHeight;
+        int rowsPerPage;
 
-        internal GridPages(GridView view, Func<string, bool, double> measure, double width, double height, double lineHeight)
+        internal GridPages(GridView view, Func<string, bool, double> measure)
         {
             List<GridColumn> columns = view.ShownColumns();
             captions = columns.Select(c => c.Caption).ToArray();
@@ -111,15 +111,19 @@ namespace DevExpress.XtraGrid
                 .Select(r => columns.Select(c => c.GetDisplayText(r.Cells[c.Column.Index].Value)).ToArray()).ToList();
             widths = captions.Select((caption, i) => rows.Select(r => measure(r[i], false)).Concat(new[] { measure(caption, true) }).Max() + 8).ToArray();
             Width = widths.Sum();
+        }
+
+        internal double Width { get; }
+        internal double Scale { get; private set; }
+        internal int Count { get; private set; }
+
+        internal void Paginate(double width, double height, double lineHeight)
+        {
             Scale = Math.Min(1, width / Width);
             rowHeight = lineHeight * 1.3 * Scale;
             rowsPerPage = Math.Max(1, (int)(height / rowHeight) - 1);
             Count = Math.Max(1, (rows.Count + rowsPerPage - 1) / rowsPerPage);
         }
-
-        internal double Width { get; }
-        internal double Scale { get; }
-        internal int Count { get; }
 
         // Draws the captions and the page's rows: draw(text, bold, x, y).
         internal void DrawPage(int page, double left, double top, Action<string, bool, double, double> draw)

@@ -100,18 +100,22 @@ namespace DevExpress.XtraPrinting
             document.DefaultPageSettings.PaperSize = Landscape ? new PaperSize(PaperKind.ToString(), 1169, 827) : new PaperSize(PaperKind.ToString(), 827, 1169);
             document.DefaultPageSettings.Margins = Margins;
             int page = 0;
+            GridPages pages = null;
+            Font regular = grid.Grid.Font, bold = new Font(regular, FontStyle.Bold), scaledRegular = null, scaledBold = null;
             document.BeginPrint += (sender, e) => page = 0;
             document.PrintPage += (sender, e) =>
             {
                 Graphics graphics = e.Graphics;
                 RectangleF bounds = e.MarginBounds;
-                Font regular = grid.Grid.Font, bold = new Font(regular, FontStyle.Bold);
                 float headerHeight = PageHeaderFooter?.Header.Height(graphics) ?? 0;
                 float footerHeight = PageHeaderFooter?.Footer.Height(graphics) ?? 0;
-                GridPages pages = new GridPages(view, (text, isBold) => graphics.MeasureString(text, isBold ? bold : regular).Width,
-                    bounds.Width, bounds.Height - headerHeight - footerHeight, regular.GetHeight(graphics));
-                Font scaledRegular = new Font(regular.FontFamily, regular.Size * (float)pages.Scale);
-                Font scaledBold = new Font(scaledRegular, FontStyle.Bold);
+                if (page == 0)
+                {
+                    pages = new GridPages(view, (text, isBold) => graphics.MeasureString(text, isBold ? bold : regular).Width);
+                    pages.Paginate(bounds.Width, bounds.Height - headerHeight - footerHeight, regular.GetHeight(graphics));
+                    scaledRegular = new Font(regular.FontFamily, regular.Size * (float)pages.Scale);
+                    scaledBold = new Font(scaledRegular, FontStyle.Bold);
+                }
                 PageHeaderFooter?.Header.Draw(graphics, bounds, true, page, pages.Count);
                 PageHeaderFooter?.Footer.Draw(graphics, bounds, false, page, pages.Count);
                 pages.DrawPage(page, bounds.Left, bounds.Top + headerHeight, (text, isBold, x, y) =>
