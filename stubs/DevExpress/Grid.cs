@@ -43,6 +43,19 @@ namespace DevExpress.XtraGrid
                 if (column.AppearanceCell.FontStyleDelta != FontStyle.Regular)
                     e.CellStyle.Font = column.CellFont ?? (column.CellFont = new Font(e.CellStyle.Font ?? Grid.Font, column.AppearanceCell.FontStyleDelta));
             };
+            Grid.DataBindingComplete += (sender, e) => ShowFixed();
+            Grid.Sorted += (sender, e) => ShowFixed();
+        }
+
+        // Mono's DataGridView scrolls frozen columns away with the rest, so the column fixed at the
+        // left is shown in the row headers, which stay.
+        internal void ShowFixed()
+        {
+            GridColumn column = ((GridView)MainView).Columns.FirstOrDefault(c => c.Fixed == FixedStyle.Left && c.Visible);
+            Grid.TopLeftHeaderCell.Value = column?.Caption;
+            foreach (DataGridViewRow row in Grid.Rows)
+                row.HeaderCell.Value = column?.GetDisplayText(row.Cells[column.Column.Index].Value);
+            if (column != null) Grid.AutoResizeRowHeadersWidth(DataGridViewRowHeadersWidthSizeMode.AutoSizeToAllHeaders);
         }
 
         public BaseView MainView { get; set; }
@@ -246,7 +259,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         internal List<GridColumn> ShownColumns()
         {
-            return Columns.Where(c => c.Visible).OrderBy(c => c.Column.DisplayIndex).ToList();
+            return Columns.Where(c => c.Visible).OrderBy(c => c.Fixed != FixedStyle.Left).ThenBy(c => c.Column.DisplayIndex).ToList();
         }
 
         // Shows the rows of the table; a view with no columns takes them from the table.
@@ -347,9 +360,13 @@ namespace DevExpress.XtraGrid.Columns
     {
         internal readonly DataGridViewColumn Column;
         internal Font CellFont;
+        readonly GridView view;
+        bool visible = true;
+        FixedStyle fixedStyle;
 
         internal GridColumn(GridView view, string fieldName)
         {
+            this.view = view;
             FieldName = fieldName;
             Column = new DataGridViewTextBoxColumn { DataPropertyName = fieldName, Name = fieldName, HeaderText = fieldName, Tag = this };
             OptionsColumn = new OptionsColumn(Column);
@@ -368,16 +385,26 @@ namespace DevExpress.XtraGrid.Columns
             set { Column.HeaderText = value; }
         }
 
+        // A column fixed at the left is shown in the row headers instead of among the others.
         public bool Visible
         {
-            get { return Column.Visible; }
-            set { Column.Visible = value; }
+            get { return visible; }
+            set
+            {
+                visible = value;
+                Column.Visible = visible && fixedStyle != FixedStyle.Left;
+                view.GridControl.ShowFixed();
+            }
         }
 
         public FixedStyle Fixed
         {
-            get { return Column.Frozen ? FixedStyle.Left : FixedStyle.None; }
-            set { Column.Frozen = value == FixedStyle.Left; }
+            get { return fixedStyle; }
+            set
+            {
+                fixedStyle = value;
+                Visible = visible;
+            }
         }
 
         internal string GetDisplayText(object value)
