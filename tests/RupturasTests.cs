@@ -64,6 +64,10 @@ INSERT INTO TENT_ENTRADA_ITEM VALUES (2, 100, DATE '2026-02-01', 10, 'L', 4), (2
             }
             tela = ucRupturas.Instace;
             janela = Mostrar(tela);
+            // A box that no answer expects is closed after a while, so that its test fails instead of hanging.
+            Timer guarda = new Timer { Interval = 10000 };
+            guarda.Tick += (sender, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
+            guarda.Start();
         }
 
         // Shows the screen docked in a window, as Program.Main does; its Load runs then.

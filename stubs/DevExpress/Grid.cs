@@ -55,7 +55,7 @@ namespace DevExpress.XtraGrid
             Grid.TopLeftHeaderCell.Value = column?.Caption;
             foreach (DataGridViewRow row in Grid.Rows)
                 row.HeaderCell.Value = column?.GetDisplayText(row.Cells[column.Column.Index].Value);
-            if (column != null) Grid.AutoResizeRowHeadersWidth(DataGridViewRowHeadersWidthSizeMode.AutoSizeToAllHeaders);
+            if (column != null && Grid.RowCount > 0) Grid.AutoResizeRowHeadersWidth(DataGridViewRowHeadersWidthSizeMode.AutoSizeToAllHeaders);
         }
 
         public BaseView MainView { get; set; }
