@@ -235,6 +235,8 @@ namespace DevExpress.XtraEditors
                 button.Click += (sender, args) => ButtonClick?.Invoke(this, new ButtonPressedEventArgs(editorButton));
                 Controls.Add(button);
             }
+            // The combo's text set before its handle existed is lost; setting the value again
+            // shows NullText when nothing is chosen.
             EditValue = EditValue;
         }
     }
