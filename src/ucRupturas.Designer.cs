@@ -444,6 +444,7 @@ namespace Reposição.Listagens
             this.lookUpEditFornecedor.Size = new System.Drawing.Size(281, 26);
             this.lookUpEditFornecedor.TabIndex = 2;
             this.lookUpEditFornecedor.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.lookUpEditFornecedor_ButtonClick);
+            this.searchLookUpEditGrupos.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.searchLookUpEditGrupos_ButtonClick);
             // 
             // searchLookUpEdit1View
             // 

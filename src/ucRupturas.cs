@@ -563,6 +563,16 @@ namespace Reposição.Listagens
             }
         }
 
+        private void searchLookUpEditGrupos_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
+        {
+            // Same rule as the supplier: the Delete button clears the group.
+            if (e.Button.Kind == ButtonPredefines.Delete)
+            {
+                searchLookUpEditGrupos.ClosePopup();
+                searchLookUpEditGrupos.EditValue = null;
+            }
+        }
+
         private void lookUpEditUnidade_EditValueChanged_1(object sender, EventArgs e)
         {
         }

@@ -240,19 +240,25 @@ INSERT INTO TENT_ENTRADA_ITEM VALUES (2, 100, DATE '2026-02-01', 10, 'L', 4), (2
         }
 
         [Test]
-        public void Filtros_de_fornecedor_e_grupo_e_Limpar_do_fornecedor()
+        public void Filtros_de_fornecedor_e_grupo_e_os_dois_Limpar()
         {
+            // "Limpar" empties the picker (shows "Todos") and the next refresh lists every row again.
+            void Limpar(string picker)
+            {
+                SearchLookUpEdit filtro = Campo<SearchLookUpEdit>(picker);
+                Todos(filtro).OfType<Button>().Single(b => b.Text == "Limpar").PerformClick();
+                Assert.That(filtro.EditValue, Is.Null);
+                Assert.That(Todos(filtro).OfType<ComboBox>().Single().Text, Is.EqualTo("Todos"));
+                Campo<SimpleButton>("simpleButtonAtualizar").PerformClick();
+                Assert.That(Grade.Rows, Has.Count.EqualTo(3));
+            }
+
             Atualizar(2m, dia, dia, grupo: 2m);
             Assert.That(Grade.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["TMER_CODIGO_PRI_PK"])), Is.EquivalentTo(new[] { 100 }));
+            Limpar("searchLookUpEditGrupos");
             Atualizar(2m, dia, dia, fornecedor: 20m);
             Assert.That(Grade.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["TMER_CODIGO_PRI_PK"])), Is.EquivalentTo(new[] { 200, 300 }));
-
-            SearchLookUpEdit fornecedor = Campo<SearchLookUpEdit>("lookUpEditFornecedor");
-            Todos(fornecedor).OfType<Button>().Single(b => b.Text == "Limpar").PerformClick();
-            Assert.That(fornecedor.EditValue, Is.Null);
-            Assert.That(Todos(fornecedor).OfType<ComboBox>().Single().Text, Is.EqualTo("Todos"));
-            Campo<SimpleButton>("simpleButtonAtualizar").PerformClick();
-            Assert.That(Grade.Rows, Has.Count.EqualTo(3));
+            Limpar("lookUpEditFornecedor");
         }
 
         [Test]
