@@ -174,10 +174,10 @@ namespace Reposição.Listagens
                     // whose status is not CA, VO or DI. Both branches must list the same columns
                     // in the same order, or the union fails. The fornecedor and grupo fragments
                     // are spliced into both WHERE clauses, so each placeholder occurs twice.
-                    // GIRO_DIA divides the summed quantity by the fixed 12 and rounds, and it does
-                    // not use the day count shown on screen. Example: 120 sold and 40 in stock
-                    // give GIRO_DIA 10 and SUGESTAO (12 + 3) * 10 - 40 = 110. SUGESTAO is negative
-                    // when stock is above that mark. CUSTO_ULT_ENTRADA takes the price of one
+                    // GIRO_DIA divides the summed quantity by the day count shown on screen (:dias)
+                    // and rounds. Example: 120 sold in 12 days and 40 in stock give GIRO_DIA 10 and
+                    // SUGESTAO (12 + 3) * 10 - 40 = 110. SUGESTAO is negative when stock is above
+                    // that mark. CUSTO_ULT_ENTRADA takes the price of one
                     // entry item from the latest launch date that has a nonzero quantity and
                     // status 'L'. ROWNUM = 1 keeps it to a single value when several items share
                     // that date. ESTQ_CENTRAL is the stock of the same product in the store bound
@@ -193,8 +193,8 @@ namespace Reposição.Listagens
                                           "                                 AVG(RENTABILIDADE)," +
                                           "	                            TMER_ESTOQUE_TOTAL," +
                                           "	                            ESTQ_CENTRAL," +
-                                          "	                            ROUND( ( SUM( QTDE_VENDIDA ) / 12 ), 0 ) AS GIRO_DIA," +
-                                          "	                            ROUND( ( 12 + 3 ) * ROUND( SUM( QTDE_VENDIDA ) / 12 ) - TMER_ESTOQUE_TOTAL, 0 ) AS SUGESTAO," +
+                                          "	                            ROUND( ( SUM( QTDE_VENDIDA ) / :dias ), 0 ) AS GIRO_DIA," +
+                                          "	                            ROUND( ( :dias + 3 ) * ROUND( SUM( QTDE_VENDIDA ) / :dias ) - TMER_ESTOQUE_TOTAL, 0 ) AS SUGESTAO," +
                                           "	                            TMER_QTDE_EMB_FORN," +
                                           "	                            TMER_QTDE_EMB_DUN," +
                                           "	                            (" +
@@ -206,7 +206,7 @@ namespace Reposição.Listagens
                                           "		                            TENT_UNIDADE_FK = TMER_UNIDADE_FK_PK " +
                                           "		                            AND TENT_CODIGO_PRI_FK_PK = TMER_CODIGO_PRI_PK " +
                                           "		                            AND TENT_ENTRADA_ITEM.TENT_QTDE_ENTRADA2 <> 0 " +
-                                          "		                            AND TENT_DATA_LANCAMENTO_ITEM >= ( SELECT MAX( TENT_DATA_LANCAMENTO_ITEM ) FROM TENT_ENTRADA_ITEM WHERE TENT_UNIDADE_FK = TMER_UNIDADE_FK_PK AND TENT_CODIGO_PRI_FK_PK = TMER_CODIGO_PRI_PK AND TENT_ENTRADA_ITEM.TENT_QTDE_ENTRADA2 <> 0 )  " +
+                                          "		                            AND TENT_DATA_LANCAMENTO_ITEM >= ( SELECT MAX( TENT_DATA_LANCAMENTO_ITEM ) FROM TENT_ENTRADA_ITEM WHERE TENT_UNIDADE_FK = TMER_UNIDADE_FK_PK AND TENT_CODIGO_PRI_FK_PK = TMER_CODIGO_PRI_PK AND TENT_ENTRADA_ITEM.TENT_QTDE_ENTRADA2 <> 0 AND TENT_STATUS_ENTRADA = 'L' )  " +
                                           "		                            AND TENT_STATUS_ENTRADA = 'L' " +
                                           "                                    AND ROWNUM = 1 " +
                                           "	                            ) AS CUSTO_ULT_ENTRADA," +
@@ -327,6 +327,7 @@ namespace Reposição.Listagens
                         // show dates.
                         adapter.SelectCommand.Parameters.Add("data1", dteData1.Text);
                         adapter.SelectCommand.Parameters.Add("data2", dteData2.Text);
+                        adapter.SelectCommand.Parameters.Add("dias", dias);
                         // These two parameters are added only when their fragments were spliced
                         // into the SQL above. Adding a name the SQL does not contain, or leaving
                         // one out, makes the bind fail.

@@ -227,7 +227,7 @@ INSERT INTO TENT_ENTRADA_ITEM VALUES (2, 100, DATE '2026-02-01', 10, 'L', 4), (2
         public void Consulta_soma_historico_e_pedidos_sem_CA_VO_DI_nem_fora_do_periodo()
         {
             Campo<TextEdit>("txtUnidade").EditValue = "1";
-            Atualizar(2m, dia, dia);
+            Atualizar(2m, dia.AddDays(-11), dia);
             DataRow refrigerante = Produto(100);
             Assert.That(refrigerante["QTDE_VENDIDA"], Is.EqualTo(120));
             Assert.That(refrigerante["GIRO_DIA"], Is.EqualTo(10));
@@ -235,6 +235,10 @@ INSERT INTO TENT_ENTRADA_ITEM VALUES (2, 100, DATE '2026-02-01', 10, 'L', 4), (2
             Assert.That(refrigerante["ESTQ_CENTRAL"], Is.EqualTo(500));
             Assert.That(refrigerante["CUSTO_ULT_ENTRADA"], Is.EqualTo(6));
             Assert.That(Produto(200)["SUGESTAO"], Is.EqualTo(15));
+            // The turnover follows the period chosen: 120 sold in 24 days give 5 a day and (24 + 3) * 5 - 40.
+            Atualizar(2m, dia.AddDays(-23), dia);
+            Assert.That(Produto(100)["GIRO_DIA"], Is.EqualTo(5));
+            Assert.That(Produto(100)["SUGESTAO"], Is.EqualTo(95));
             Atualizar(2m, dia.AddDays(1), dia.AddDays(2));
             Assert.That(Grade.Rows, Is.Empty);
         }
