@@ -150,7 +150,7 @@ namespace Reposição.Listagens
                     DataTable dt = new DataTable();
                      // The range counts both ends, so the same day twice gives 1 and 1 to 30 of a
                      // month gives 30. Rounding absorbs the time part of DateTime.Now set on load.
-                     dias = (Convert.ToDateTime(dteData2.DateTime) - Convert.ToDateTime(dteData1.DateTime)).TotalDays + 1;
+                     dias = (dteData2.DateTime - dteData1.DateTime).TotalDays + 1;
                      dias = Math.Round(dias);
                      txtDias.EditValue = dias;
 
@@ -584,7 +584,7 @@ namespace Reposição.Listagens
         /// </summary>
         private void dteData1_EditValueChanged(object sender, EventArgs e)
         {
-            dias = (Convert.ToDateTime(dteData2.DateTime) - Convert.ToDateTime(dteData1.DateTime)).TotalDays + 1;
+            dias = (dteData2.DateTime - dteData1.DateTime).TotalDays + 1;
             dias = Math.Round(dias);
             txtDias.EditValue = dias;
         }
@@ -594,7 +594,7 @@ namespace Reposição.Listagens
         /// </summary>
         private void dteData2_EditValueChanged(object sender, EventArgs e)
         {
-            dias = (Convert.ToDateTime(dteData2.DateTime) - Convert.ToDateTime(dteData1.DateTime)).TotalDays + 1;
+            dias = (dteData2.DateTime - dteData1.DateTime).TotalDays + 1;
             dias = Math.Round(dias);
             txtDias.EditValue = dias;
         }
