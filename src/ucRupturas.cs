@@ -64,14 +64,14 @@ namespace Reposição.Listagens
                 DataTable dt = new DataTable();
                 // Store 6 is left out of the store list, so it cannot be chosen as the selling
                 // store.
-                string userCheckSql = "SELECT TUND_UNIDADE.TUND_UNIDADE_PK, TUND_UNIDADE.TUND_FANTASIA, TUND_UNIDADE.TUND_CNPJ FROM TUND_UNIDADE " +
+                string sqlUnidade = "SELECT TUND_UNIDADE.TUND_UNIDADE_PK, TUND_UNIDADE.TUND_FANTASIA, TUND_UNIDADE.TUND_CNPJ FROM TUND_UNIDADE " +
                     "WHERE TUND_UNIDADE_PK <> 6 " +
                     "ORDER BY 1";
                 using (OracleConnection connection = new OracleConnection(connString))
                 {
                     // The adapter opens and closes its own connection from the string. The
                     // connection object around it is disposed without ever being opened.
-                    using (OracleDataAdapter adapter = new OracleDataAdapter(userCheckSql, connString))
+                    using (OracleDataAdapter adapter = new OracleDataAdapter(sqlUnidade, connString))
                     {
                         adapter.Fill(dt);
 
@@ -182,7 +182,7 @@ namespace Reposição.Listagens
                     // status 'L'. ROWNUM = 1 keeps it to a single value when several items share
                     // that date. ESTQ_CENTRAL is the stock of the same product in the store bound
                     // to :unidadeRef.
-                    String userCheckSql = "SELECT" +
+                    String sqlListagem = "SELECT" +
                                           "	                            TMER_CODIGO_PRI_PK," +
                                           "	                            TMER_NOME," +
                                           "	                            TMER_REFERENCIA," +
@@ -310,7 +310,7 @@ namespace Reposição.Listagens
                                           "                            ORDER BY" +
                                           "	                            QTDE_VENDIDA DESC";
                     //Populando o DataSet
-                    using (OracleDataAdapter adapter = new OracleDataAdapter(userCheckSql, connString))
+                    using (OracleDataAdapter adapter = new OracleDataAdapter(sqlListagem, connString))
                     {
                         // Binding by name is required. Without it, Oracle binds by position, and
                         // the repeated :unidade, :data1, :data2 and the optional :fornecedor and
