@@ -51,7 +51,7 @@ namespace Reposição.Listagens
             this.gridControlListagem = new DevExpress.XtraGrid.GridControl();
             this.gridViewListagem = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.tablePanel1 = new DevExpress.Utils.Layout.TablePanel();
-            this.btnExcel = new DevExpress.XtraEditors.SimpleButton();
+            this.btnPdf = new DevExpress.XtraEditors.SimpleButton();
             this.simpleButtonImprimir = new DevExpress.XtraEditors.SimpleButton();
             this.repositoryItemPictureEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemPictureEdit();
             this.groupControl = new DevExpress.XtraEditors.GroupControl();
@@ -77,7 +77,7 @@ namespace Reposição.Listagens
             this.lookUpEditUnidade = new DevExpress.XtraEditors.LookUpEdit();
             this.repositoryItemPictureEdit2 = new DevExpress.XtraEditors.Repository.RepositoryItemPictureEdit();
             this.splashScreenManager1 = new DevExpress.XtraSplashScreen.SplashScreenManager(this, typeof(WaitForm1), true, true, typeof(System.Windows.Forms.UserControl));
-            this.simpleButton1 = new DevExpress.XtraEditors.SimpleButton();
+            this.btnXlsx = new DevExpress.XtraEditors.SimpleButton();
             ((System.ComponentModel.ISupportInitialize)(this.groupControl3)).BeginInit();
             this.groupControl3.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gridControlListagem)).BeginInit();
@@ -148,8 +148,8 @@ namespace Reposição.Listagens
             new DevExpress.Utils.Layout.TablePanelColumn(DevExpress.Utils.Layout.TablePanelEntityStyle.Relative, 50F),
             new DevExpress.Utils.Layout.TablePanelColumn(DevExpress.Utils.Layout.TablePanelEntityStyle.Relative, 50F),
             new DevExpress.Utils.Layout.TablePanelColumn(DevExpress.Utils.Layout.TablePanelEntityStyle.Relative, 50F)});
-            this.tablePanel1.Controls.Add(this.simpleButton1);
-            this.tablePanel1.Controls.Add(this.btnExcel);
+            this.tablePanel1.Controls.Add(this.btnXlsx);
+            this.tablePanel1.Controls.Add(this.btnPdf);
             this.tablePanel1.Controls.Add(this.simpleButtonImprimir);
             this.tablePanel1.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.tablePanel1.Location = new System.Drawing.Point(2, 527);
@@ -159,24 +159,24 @@ namespace Reposição.Listagens
             this.tablePanel1.Size = new System.Drawing.Size(961, 43);
             this.tablePanel1.TabIndex = 6;
             // 
-            // btnExcel
+            // btnPdf
             // 
-            this.btnExcel.Appearance.BackColor = System.Drawing.Color.Silver;
-            this.btnExcel.Appearance.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F);
-            this.btnExcel.Appearance.Options.UseBackColor = true;
-            this.btnExcel.Appearance.Options.UseFont = true;
-            this.tablePanel1.SetColumn(this.btnExcel, 0);
-            this.btnExcel.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.btnExcel.ImageOptions.ImageToTextAlignment = DevExpress.XtraEditors.ImageAlignToText.LeftCenter;
-            this.btnExcel.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("btnExcel.ImageOptions.SvgImage")));
-            this.btnExcel.Location = new System.Drawing.Point(3, 4);
-            this.btnExcel.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
-            this.btnExcel.Name = "btnExcel";
-            this.tablePanel1.SetRow(this.btnExcel, 0);
-            this.btnExcel.Size = new System.Drawing.Size(314, 35);
-            this.btnExcel.TabIndex = 6;
-            this.btnExcel.Text = "Exportar .pdf";
-            this.btnExcel.Click += new System.EventHandler(this.btnExcel_Click);
+            this.btnPdf.Appearance.BackColor = System.Drawing.Color.Silver;
+            this.btnPdf.Appearance.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F);
+            this.btnPdf.Appearance.Options.UseBackColor = true;
+            this.btnPdf.Appearance.Options.UseFont = true;
+            this.tablePanel1.SetColumn(this.btnPdf, 0);
+            this.btnPdf.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.btnPdf.ImageOptions.ImageToTextAlignment = DevExpress.XtraEditors.ImageAlignToText.LeftCenter;
+            this.btnPdf.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("btnPdf.ImageOptions.SvgImage")));
+            this.btnPdf.Location = new System.Drawing.Point(3, 4);
+            this.btnPdf.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.btnPdf.Name = "btnPdf";
+            this.tablePanel1.SetRow(this.btnPdf, 0);
+            this.btnPdf.Size = new System.Drawing.Size(314, 35);
+            this.btnPdf.TabIndex = 6;
+            this.btnPdf.Text = "Exportar .pdf";
+            this.btnPdf.Click += new System.EventHandler(this.btnPdf_Click);
             // 
             // simpleButtonImprimir
             // 
@@ -478,24 +478,24 @@ namespace Reposição.Listagens
             // 
             this.splashScreenManager1.ClosingDelay = 500;
             // 
-            // simpleButton1
+            // btnXlsx
             // 
-            this.simpleButton1.Appearance.BackColor = System.Drawing.Color.Silver;
-            this.simpleButton1.Appearance.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F);
-            this.simpleButton1.Appearance.Options.UseBackColor = true;
-            this.simpleButton1.Appearance.Options.UseFont = true;
-            this.tablePanel1.SetColumn(this.simpleButton1, 1);
-            this.simpleButton1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.simpleButton1.ImageOptions.ImageToTextAlignment = DevExpress.XtraEditors.ImageAlignToText.LeftCenter;
-            this.simpleButton1.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("simpleButton1.ImageOptions.SvgImage")));
-            this.simpleButton1.Location = new System.Drawing.Point(323, 4);
-            this.simpleButton1.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
-            this.simpleButton1.Name = "simpleButton1";
-            this.tablePanel1.SetRow(this.simpleButton1, 0);
-            this.simpleButton1.Size = new System.Drawing.Size(314, 35);
-            this.simpleButton1.TabIndex = 7;
-            this.simpleButton1.Text = "Exportar .xlsx";
-            this.simpleButton1.Click += new System.EventHandler(this.simpleButton1_Click);
+            this.btnXlsx.Appearance.BackColor = System.Drawing.Color.Silver;
+            this.btnXlsx.Appearance.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F);
+            this.btnXlsx.Appearance.Options.UseBackColor = true;
+            this.btnXlsx.Appearance.Options.UseFont = true;
+            this.tablePanel1.SetColumn(this.btnXlsx, 1);
+            this.btnXlsx.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.btnXlsx.ImageOptions.ImageToTextAlignment = DevExpress.XtraEditors.ImageAlignToText.LeftCenter;
+            this.btnXlsx.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("btnXlsx.ImageOptions.SvgImage")));
+            this.btnXlsx.Location = new System.Drawing.Point(323, 4);
+            this.btnXlsx.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.btnXlsx.Name = "btnXlsx";
+            this.tablePanel1.SetRow(this.btnXlsx, 0);
+            this.btnXlsx.Size = new System.Drawing.Size(314, 35);
+            this.btnXlsx.TabIndex = 7;
+            this.btnXlsx.Text = "Exportar .xlsx";
+            this.btnXlsx.Click += new System.EventHandler(this.btnXlsx_Click);
             // 
             // ucRupturas
             // 
@@ -538,7 +538,7 @@ namespace Reposição.Listagens
         private DevExpress.XtraGrid.GridControl gridControlListagem;
         private DevExpress.XtraGrid.Views.Grid.GridView gridViewListagem;
         private DevExpress.Utils.Layout.TablePanel tablePanel1;
-        private DevExpress.XtraEditors.SimpleButton btnExcel;
+        private DevExpress.XtraEditors.SimpleButton btnPdf;
         private DevExpress.XtraEditors.SimpleButton simpleButtonImprimir;
         private DevExpress.XtraEditors.Repository.RepositoryItemPictureEdit repositoryItemPictureEdit1;
         private DevExpress.XtraEditors.GroupControl groupControl;
@@ -564,6 +564,6 @@ namespace Reposição.Listagens
         private DevExpress.XtraEditors.SearchLookUpEdit searchLookUpEditGrupos;
         private DevExpress.XtraGrid.Views.Grid.GridView gridView1;
         private DevExpress.XtraSplashScreen.SplashScreenManager splashScreenManager1;
-        private DevExpress.XtraEditors.SimpleButton simpleButton1;
+        private DevExpress.XtraEditors.SimpleButton btnXlsx;
     }
 }

@@ -449,7 +449,7 @@ namespace Reposição.Listagens
         }
 
         //EXPORTAÇÃO PARA PDF
-        private void btnExcel_Click(object sender, EventArgs e)
+        private void btnPdf_Click(object sender, EventArgs e)
         {
             try
             {
@@ -604,7 +604,7 @@ namespace Reposição.Listagens
 
         }
 
-        private void simpleButton1_Click(object sender, EventArgs e)
+        private void btnXlsx_Click(object sender, EventArgs e)
         {
             try
             {

@@ -301,8 +301,8 @@ INSERT INTO TENT_ENTRADA_ITEM VALUES (2, 100, DATE '2026-02-01', 10, 'L', 4), (2
         {
             Atualizar(2m, dia.AddDays(1), dia.AddDays(1));
             Responder(Ok, Ok);
-            Campo<SimpleButton>("btnExcel").PerformClick();
-            Campo<SimpleButton>("simpleButton1").PerformClick();
+            Campo<SimpleButton>("btnPdf").PerformClick();
+            Campo<SimpleButton>("btnXlsx").PerformClick();
             Assert.That(mensagens, Is.EqualTo(new[] { "Não existem dados para exportar", "Não existem dados para exportar" }));
         }
 
@@ -313,7 +313,7 @@ INSERT INTO TENT_ENTRADA_ITEM VALUES (2, 100, DATE '2026-02-01', 10, 'L', 4), (2
             File.Delete(arquivo);
             Atualizar(2m, dia, dia);
             Responder(Salvar(arquivo), Ok);
-            Campo<SimpleButton>("btnExcel").PerformClick();
+            Campo<SimpleButton>("btnPdf").PerformClick();
             Process texto = Process.Start(new ProcessStartInfo("pdftotext", $"-enc UTF-8 \"{arquivo}\" -") { UseShellExecute = false, RedirectStandardOutput = true, StandardOutputEncoding = System.Text.Encoding.UTF8 });
             string conteudo = texto.StandardOutput.ReadToEnd();
             StringAssert.Contains("Descrição", conteudo);
@@ -329,7 +329,7 @@ INSERT INTO TENT_ENTRADA_ITEM VALUES (2, 100, DATE '2026-02-01', 10, 'L', 4), (2
             File.Delete(arquivo + ".xlsx");
             Atualizar(2m, dia, dia);
             Responder(Salvar(arquivo), Ok);
-            Campo<SimpleButton>("simpleButton1").PerformClick();
+            Campo<SimpleButton>("btnXlsx").PerformClick();
             using (XLWorkbook livro = new XLWorkbook(arquivo + ".xlsx"))
             {
                 IXLWorksheet planilha = livro.Worksheet(1);
