@@ -274,7 +274,7 @@ namespace Reposição.Listagens
             superToolTip9.Items.Add(toolTipItem9);
             this.txtUnidade.SuperTip = superToolTip9;
             this.txtUnidade.TabIndex = 1;
-            this.txtUnidade.EditValueChanged += new System.EventHandler(this.textEdit1_EditValueChanged);
+            this.txtUnidade.EditValueChanged += new System.EventHandler(this.txtUnidade_EditValueChanged);
             // 
             // labelControl7
             // 

@@ -599,7 +599,7 @@ namespace Reposição.Listagens
             txtDias.EditValue = dias;
         }
 
-        private void textEdit1_EditValueChanged(object sender, EventArgs e)
+        private void txtUnidade_EditValueChanged(object sender, EventArgs e)
         {
 
         }
